@@ -27,11 +27,12 @@ namespace XamGridFilterMenuCase
                     // The FilterValue column's menu is left unchanged.
                     if (fsc.Cell.Column.Key != "FilterValue")
                     {
+                        // Without virtualization every entry has its container and TextBlock.
+                        VirtualizingPanel.SetIsVirtualizing(listbox, false);
+                        listbox.UpdateLayout();
                         var vsp = Utilities.GetDescendantFromType(listbox, typeof(VirtualizingStackPanel), false) as VirtualizingStackPanel;
                         if (vsp != null)
                         {
-                            // Only generated containers are visited, so with virtualization,
-                            // entries scrolled into view later keep their plain text.
                             foreach (var item in vsp.Children)
                             {
                                 // change child values
@@ -39,10 +40,9 @@ namespace XamGridFilterMenuCase
                                 {
                                     var lbi = (item as ListBoxItem);
                                     var tb = Utilities.GetDescendantFromType(lbi, typeof(TextBlock), false) as TextBlock;
-                                    if (tb != null)
+                                    // The control is loaded again at each opening: append the suffix once.
+                                    if (tb != null && !tb.Text.EndsWith(" - CUSTOM!"))
                                     {
-                                        // Each Loaded event appends the suffix again, so text
-                                        // shown by an item that stays realised can gain it twice.
                                         tb.Text = tb.Text + " - CUSTOM!";
                                     }
                                 }
