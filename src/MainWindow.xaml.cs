@@ -36,9 +36,8 @@ namespace XamGridFilterMenuCase
                             foreach (var item in vsp.Children)
                             {
                                 // change child values
-                                if (item is ListBoxItem)
+                                if (item is ListBoxItem lbi)
                                 {
-                                    var lbi = (item as ListBoxItem);
                                     var tb = Utilities.GetDescendantFromType(lbi, typeof(TextBlock), false) as TextBlock;
                                     // The control is loaded again at each opening: append the suffix once.
                                     if (tb != null && !tb.Text.EndsWith(" - CUSTOM!"))
